@@ -8,10 +8,12 @@ using UnityEngine.UI;
 
 public static class Scene {
 
-    // Registers the builder and loads the scene; Config.ResetGame loads it again.
+    // Registers the builder, loads the scene and runs its first step, where the scripts start;
+    // Config.ResetGame loads it again.
     public static void Load() {
         SceneManager.Register("Main", Build);
         SceneManager.LoadScene("Main");
+        Engine.Step();
     }
 
     static GameObject Make(string name, float x, float y, params Type[] components) {
