@@ -22,6 +22,7 @@ public class Config : MonoBehaviour {
     public AudioSource sonUI;
     public AudioClip sonPopMenu;
     public AudioClip sonClicBtn;
+    private bool pauseBloque; // true quand c'est le menu en pause qui a bloque les actions
 
 
     private void Awake() {
@@ -57,6 +58,7 @@ public class Config : MonoBehaviour {
         // has already locked input.
         if (controls != -1) {
             sonUI.PlayOneShot(sonPopMenu, 1.0f);
+            pauseBloque = true;
         }
         controls = -1;
     }
@@ -64,8 +66,11 @@ public class Config : MonoBehaviour {
     // fonction qui cache le menu en pause
     public void cacherMenuPause() {
         menuP.SetActive(false); // cache le menu en pause
-        // Closing the menu always re-enables input, even if an event had disabled it.
-        controls = 0; // on actvive les actions liberees par le joueur
+        // Closing the menu re-enables input only if the menu disabled it, not an event.
+        if (pauseBloque) {
+            controls = 0; // on actvive les actions liberees par le joueur
+        }
+        pauseBloque = false;
     }
 
     public void ExitGame() {

@@ -35,11 +35,13 @@ public class ConfigTests : GameTest {
     }
 
     [Fact]
-    public void PauseWithInputBlockedPlaysNoPop() {
+    public void PauseWithInputBlockedPlaysNoPopAndKeepsItBlocked() {
         Config config = Get<Config>("Config");
         Run("call Config enableControls", "call Config disableControls", "key escape");
         Assert.True(config.menuP.activeSelf);
         Assert.False(config.sonUI.isPlaying);
+        Run("call Config cacherMenuPause");
+        Assert.Equal(-1, Config.controls);
         Run("call Config sonClickUI");
         Assert.True(config.sonUI.isPlaying);
     }
