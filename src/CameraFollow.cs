@@ -65,13 +65,16 @@ public class CameraFollow : MonoBehaviour {
             Track(player);
         }
 
+        // Zoom par Pinch
+        zoomPinch();
+    }
+
+    // The wheel is read once per frame, as a physics step may come more or less often.
+    void Update() {
         // Zoom par roulement de boule à la souris
         if (Input.GetAxis("Mouse ScrollWheel") != 0) {
             Zoom(Input.GetAxis("Mouse ScrollWheel"));
         }
-
-        // Zoom par Pinch
-        zoomPinch();
     }
 
     // Set la cible 
@@ -94,17 +97,17 @@ public class CameraFollow : MonoBehaviour {
         // DEFAULT_Y, depending on stopY.
         if (CheckYMargin(cible)) {
             if (!stopY) {
-                targetY = Mathf.Lerp(transform.position.y, cible.transform.position.y, ySmooth * Time.deltaTime);
+                targetY = Mathf.Lerp(transform.position.y, cible.transform.position.y + cap, ySmooth * Time.deltaTime);
             } else {
                 targetY = Mathf.Lerp(transform.position.y, DEFAULT_Y, ySmooth * Time.deltaTime);
             }
 
         }
 
-        // cap is added on every step while following vertically, so the camera settles cap units
-        // above the target's height.
+        // While following vertically, cap is already in the height eased toward, so it is not added
+        // again on every step.
         if (!stopY) {
-            transform.position = new Vector3(targetX, targetY+cap, transform.position.z);
+            transform.position = new Vector3(targetX, targetY, transform.position.z);
         } else {
 
             transform.position = new Vector3(targetX, targetY, transform.position.z);

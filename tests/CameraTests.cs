@@ -13,7 +13,7 @@ public class CameraTests : GameTest {
         Run("goto 20 -10", "wait 5");
         Assert.InRange(cam.position.x, 19, 20);
         Run("enter TriggerCam", "wait 3");
-        Assert.InRange(cam.position.y, -8.5f, -8);
+        Assert.InRange(cam.position.y, -9.7f, -9);
         Run("call \"Main Camera\" setTarget geant", "wait 3");
         Assert.InRange(cam.position.x, 39, 40);
         Run("call \"Main Camera\" setTarget", "wait 3");
