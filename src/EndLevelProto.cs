@@ -23,9 +23,9 @@ public class EndLevelProto : MonoBehaviour {
 
         if (go)
         {
-            // The target alpha is 255, but Image alpha tops out at 1, so the fade is near full
-            // within its first frames.
-            blanc.GetComponent<Image>().CrossFadeAlpha(255, 1, false);
+            // Started once, to alpha 1 over one second: restarted every frame it would not last.
+            blanc.GetComponent<Image>().CrossFadeAlpha(1, 1, false);
+            go = false;
         }
     }
 

@@ -55,6 +55,8 @@ public class WorldTests : GameTest {
         Assert.False(blanc.activeSelf);
         Run("enter FinNiveau", "wait 0.1");
         Assert.True(blanc.activeSelf);
+        Assert.InRange(blanc.GetComponent<Image>().color.a, 0.05f, 0.2f);
+        Run("wait 1");
         Assert.Equal(1, blanc.GetComponent<Image>().color.a);
     }
 
