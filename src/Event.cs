@@ -520,7 +520,7 @@ public class Event : MonoBehaviour {
         yield return new WaitForSeconds(2);
     }
 
-    public string ToString() {
+    public override string ToString() {
         return "Event " + id + " : rep = " + repeatable + " & done = " + done;
     }
 }
