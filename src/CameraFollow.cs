@@ -106,12 +106,7 @@ public class CameraFollow : MonoBehaviour {
 
         // While following vertically, cap is already in the height eased toward, so it is not added
         // again on every step.
-        if (!stopY) {
-            transform.position = new Vector3(targetX, targetY, transform.position.z);
-        } else {
-
-            transform.position = new Vector3(targetX, targetY, transform.position.z);
-        }
+        transform.position = new Vector3(targetX, targetY, transform.position.z);
     }
 
     /// <summary>
