@@ -23,31 +23,30 @@ public class SunState : MonoBehaviour {
             throw new UnityException("Les tab de couleurs du soleil doivent être composés de 3 couleurs");
         }
 
-        // Despite its name, isOk becomes true when a value is out of range and stops the remaining
-        // checks.
-        bool isOk = false;
-        for (int i = 0; !isOk && i < rgb1.Length; i++)
+        // Becomes true when a value is out of range and stops the remaining checks.
+        bool isOutOfRange = false;
+        for (int i = 0; !isOutOfRange && i < rgb1.Length; i++)
         {
             if (rgb1[i] > 255 || rgb1[i] < 0)
             {
-                isOk = true;
+                isOutOfRange = true;
             }
         }
-        for (int i = 0; !isOk && i < rgb2.Length; i++)
+        for (int i = 0; !isOutOfRange && i < rgb2.Length; i++)
         {
             if (rgb2[i] > 255 || rgb2[i] < 0)
             {
-                isOk = true;
+                isOutOfRange = true;
             }
         }
-        for (int i = 0; !isOk && i < rgb3.Length; i++)
+        for (int i = 0; !isOutOfRange && i < rgb3.Length; i++)
         {
             if (rgb3[i] > 255 || rgb3[i] < 0)
             {
-                isOk = true;
+                isOutOfRange = true;
             }
         }
-        if (!isOk)
+        if (!isOutOfRange)
         {
             r = rgb1[0];
             g = rgb1[1];
