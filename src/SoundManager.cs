@@ -71,8 +71,6 @@ public class SoundManager : MonoBehaviour {
 
         GameObject go = null;
         List<GameObject> GoExcept = new List<GameObject>();
-        bool isOK = true;
-        bool soundExist = false;
         // Recuperation des GODelete
         for (int i = 0; i < musics.Count; i++)
         {
@@ -90,7 +88,7 @@ public class SoundManager : MonoBehaviour {
         {
             // Adding the fade destroys the object once its volume reaches zero; a second call
             // before then adds another fade and speeds it up.
-            SoundFadeOutFX fade = o.AddComponent<SoundFadeOutFX>();
+            o.AddComponent<SoundFadeOutFX>();
         }
 
     }
@@ -109,7 +107,7 @@ public class SoundManager : MonoBehaviour {
             case Musique.musique_ilot:
 
                 clip = Resources.Load("Sounds/Reditumtab1") as AudioClip;
-                s = new GameObject("music_" + Musique.musique_ilot); ;
+                s = new GameObject("music_" + Musique.musique_ilot);
                 // Needs an object named SoundManager in the scene, or this throws.
                 s.transform.parent = GameObject.Find("SoundManager").transform;
                 s.AddComponent<AudioSource>();
@@ -121,7 +119,7 @@ public class SoundManager : MonoBehaviour {
             case Musique.musique_bato:
 
                 clip = Resources.Load("Sounds/Reditumboat") as AudioClip;
-                s = new GameObject("music_" + Musique.musique_bato); ;
+                s = new GameObject("music_" + Musique.musique_bato);
                 s.transform.parent = GameObject.Find("SoundManager").transform;
                 s.AddComponent<AudioSource>();
                 s.GetComponent<AudioSource>().clip = clip;
@@ -132,7 +130,7 @@ public class SoundManager : MonoBehaviour {
             case Musique.musique_village:
 
                 clip = Resources.Load("Sounds/Reditumtab2b") as AudioClip;
-                s = new GameObject("music_" + Musique.musique_village); ;
+                s = new GameObject("music_" + Musique.musique_village);
                 s.transform.parent = GameObject.Find("SoundManager").transform;
                 s.AddComponent<AudioSource>();
                 s.GetComponent<AudioSource>().clip = clip;
@@ -143,7 +141,7 @@ public class SoundManager : MonoBehaviour {
             case Musique.musique_autruche:
 
                 clip = Resources.Load("Sounds/ReditumAutru1") as AudioClip;
-                s = new GameObject("music_" + Musique.musique_autruche); ;
+                s = new GameObject("music_" + Musique.musique_autruche);
                 s.transform.parent = GameObject.Find("SoundManager").transform;
                 s.AddComponent<AudioSource>();
                 s.GetComponent<AudioSource>().clip = clip;
