@@ -50,15 +50,14 @@ public class Event : MonoBehaviour {
                     GameObject son0_1 = GameObject.Find("sonEvent0-1");
                     GameObject son0_2 = GameObject.Find("sonEvent0-2");
                     GameObject[] sound = new GameObject[] { son0_0, son0_1, son0_2 };
-                    IEnumerator IE = Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3);
-                    StartCoroutine(IE);
+                    StartCoroutine(Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3));
 
                     GameObject.Find("cleanboat").GetComponent<SpriteRenderer>().enabled = true;
 
                     int next = i + 1;
                     // Finishing event 0 makes the next trigger interactive, so both triggers must
                     // exist in the scene.
-                    GameObject.Find("trigEvent" + next + "").GetComponent<Interactif>().enabled = true;
+                    GameObject.Find("trigEvent" + next).GetComponent<Interactif>().enabled = true;
                 }
                 break;
             case 1:
@@ -72,8 +71,7 @@ public class Event : MonoBehaviour {
             case 2:
                 if (checkEvent(i)) {
                     float[] posplay2 = new float[] { 167.9f, -8.5f };
-                    IEnumerator IE = BateauOut(posplay2, "Anim_Player_sautOutBoat", "cleanboat_level2", "sonEvent2-0");
-                    StartCoroutine(IE);
+                    StartCoroutine(BateauOut(posplay2, "Anim_Player_sautOutBoat", "cleanboat_level2", "sonEvent2-0"));
                 }
                 break;
             case 3:
@@ -101,8 +99,7 @@ public class Event : MonoBehaviour {
                     GameObject son0_1 = GameObject.Find("sonEvent5-1");
                     GameObject son0_2 = GameObject.Find("sonEvent5-2");
                     GameObject[] sound = new GameObject[] { son0_0, son0_1, son0_2 };
-                    IEnumerator IE = Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3);
-                    StartCoroutine(IE);
+                    StartCoroutine(Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3));
                 }
 
 
@@ -156,8 +153,7 @@ public class Event : MonoBehaviour {
             case 13:
                 if (checkEvent(i)) {
                     float[] posplay13 = new float[] { -20.7f, -10.8f };
-                    IEnumerator IE = BateauOut(posplay13, "Anim_Player_sautOutBoat_2", "cleanboat_2", "sonEvent13-0");
-                    StartCoroutine(IE);
+                    StartCoroutine(BateauOut(posplay13, "Anim_Player_sautOutBoat_2", "cleanboat_2", "sonEvent13-0"));
                 }
                 break;
             case 14:
@@ -170,8 +166,7 @@ public class Event : MonoBehaviour {
                     GameObject son0_1 = GameObject.Find("sonEvent14-1");
                     GameObject son0_2 = GameObject.Find("sonEvent14-2");
                     GameObject[] sound = new GameObject[] { son0_0, son0_1, son0_2 };
-                    IEnumerator IE = Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3);
-                    StartCoroutine(IE);
+                    StartCoroutine(Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3));
                 }
                 break;
 
