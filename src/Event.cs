@@ -94,12 +94,12 @@ public class Event : MonoBehaviour {
 
                     cursor.transform.position = player.transform.position;
 
-                    GameObject trig0 = GameObject.Find("trigEvent" + i);
-                    GameObject son0_0 = GameObject.Find("sonEvent5-0");
-                    GameObject son0_1 = GameObject.Find("sonEvent5-1");
-                    GameObject son0_2 = GameObject.Find("sonEvent5-2");
-                    GameObject[] sound = new GameObject[] { son0_0, son0_1, son0_2 };
-                    StartCoroutine(Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3));
+                    GameObject trig5 = GameObject.Find("trigEvent" + i);
+                    GameObject son5_0 = GameObject.Find("sonEvent5-0");
+                    GameObject son5_1 = GameObject.Find("sonEvent5-1");
+                    GameObject son5_2 = GameObject.Find("sonEvent5-2");
+                    GameObject[] sound = new GameObject[] { son5_0, son5_1, son5_2 };
+                    StartCoroutine(Parler(i, trig5.GetComponent<TriggerEvent>().playerHd, trig5.GetComponent<TriggerEvent>().pnjHd, sound, 3));
                 }
 
 
@@ -112,11 +112,11 @@ public class Event : MonoBehaviour {
             case 7:
                 if (checkEvent(i)) {
                     // Var et fonction a reutiliser pour les boat events
-                    float[] posplay9 = new float[] { 271.8f, -4.2f };
-                    float[] posCurs9 = new float[] { 271.8f, -4.2f };
+                    float[] posplay7 = new float[] { 271.8f, -4.2f };
+                    float[] posCurs7 = new float[] { 271.8f, -4.2f };
                     // Same arrival spot for player and cursor, so the player stays still after
                     // landing on the mount.
-                    StartCoroutine(EmeuIn(posplay9, posCurs9));
+                    StartCoroutine(EmeuIn(posplay7, posCurs7));
                 }
                 break;
             case 8:
@@ -161,12 +161,12 @@ public class Event : MonoBehaviour {
 
                     cursor.transform.position = player.transform.position;
 
-                    GameObject trig0 = GameObject.Find("trigEvent" + i);
-                    GameObject son0_0 = GameObject.Find("sonEvent14-0");
-                    GameObject son0_1 = GameObject.Find("sonEvent14-1");
-                    GameObject son0_2 = GameObject.Find("sonEvent14-2");
-                    GameObject[] sound = new GameObject[] { son0_0, son0_1, son0_2 };
-                    StartCoroutine(Parler(i, trig0.GetComponent<TriggerEvent>().playerHd, trig0.GetComponent<TriggerEvent>().pnjHd, sound, 3));
+                    GameObject trig14 = GameObject.Find("trigEvent" + i);
+                    GameObject son14_0 = GameObject.Find("sonEvent14-0");
+                    GameObject son14_1 = GameObject.Find("sonEvent14-1");
+                    GameObject son14_2 = GameObject.Find("sonEvent14-2");
+                    GameObject[] sound = new GameObject[] { son14_0, son14_1, son14_2 };
+                    StartCoroutine(Parler(i, trig14.GetComponent<TriggerEvent>().playerHd, trig14.GetComponent<TriggerEvent>().pnjHd, sound, 3));
                 }
                 break;
 
@@ -177,26 +177,26 @@ public class Event : MonoBehaviour {
     }
 
     //Affiche une bulle de dialogue
-    IEnumerator Parler(int i, Sprite playerHd, Sprite animPnjHd, GameObject[] sound, int time) {
+    IEnumerator Parler(int i, Sprite playerHd, Sprite pnjHd, GameObject[] sound, int time) {
         Config.controls = -1;
-        GameObject Parle1 = GameObject.Find("PersoParle");
-        GameObject Parle2 = GameObject.Find("PnjParle");
-        GameObject Parle3 = GameObject.Find("BulleParle");
-        GameObject Parle4 = GameObject.Find("BulleParle_bg");
+        GameObject persoParle = GameObject.Find("PersoParle");
+        GameObject pnjParle = GameObject.Find("PnjParle");
+        GameObject bulleParle = GameObject.Find("BulleParle");
+        GameObject bulleParleBg = GameObject.Find("BulleParle_bg");
 
         pScript.ForceStop();
 
-        Parle1.GetComponent<Image>().enabled = true;
-        Parle1.GetComponent<Image>().sprite = playerHd;
+        persoParle.GetComponent<Image>().enabled = true;
+        persoParle.GetComponent<Image>().sprite = playerHd;
 
-        Parle2.GetComponent<Image>().enabled = true;
-        Parle2.GetComponent<Animator>().SetInteger("EventN", i);
+        pnjParle.GetComponent<Image>().enabled = true;
+        pnjParle.GetComponent<Animator>().SetInteger("EventN", i);
 
-        Parle3.GetComponent<Image>().enabled = true;
-        Parle3.GetComponent<Animator>().SetInteger("eventN", i);
+        bulleParle.GetComponent<Image>().enabled = true;
+        bulleParle.GetComponent<Animator>().SetInteger("eventN", i);
 
-        Parle4.GetComponent<Image>().enabled = true;
-        Parle4.GetComponent<Animator>().SetInteger("eventN", i);
+        bulleParleBg.GetComponent<Image>().enabled = true;
+        bulleParleBg.GetComponent<Animator>().SetInteger("eventN", i);
 
 
         //Play sound on t1
@@ -210,20 +210,20 @@ public class Event : MonoBehaviour {
         sound[2].GetComponent<AudioSource>().Play();
 
         yield return new WaitForSeconds(time);
-        Parle1.GetComponent<Image>().CrossFadeAlpha(0, time, false);
-        Parle2.GetComponent<Image>().CrossFadeAlpha(0, time, false);
+        persoParle.GetComponent<Image>().CrossFadeAlpha(0, time, false);
+        pnjParle.GetComponent<Image>().CrossFadeAlpha(0, time, false);
         // time/time is integer division that gives 1, so the bubble fades in 1 second while the
         // portraits fade over time seconds.
-        Parle3.GetComponent<Image>().CrossFadeAlpha(0, time/time, false);
-        Parle3.GetComponent<Animator>().SetInteger("eventN", -1);
-        Parle4.GetComponent<Animator>().SetInteger("eventN", -1);
+        bulleParle.GetComponent<Image>().CrossFadeAlpha(0, time/time, false);
+        bulleParle.GetComponent<Animator>().SetInteger("eventN", -1);
+        bulleParleBg.GetComponent<Animator>().SetInteger("eventN", -1);
 
         //Desactiver la bulle à t3
         yield return new WaitForSeconds(time);
-        Parle1.GetComponent<Image>().enabled = false;
-        Parle2.GetComponent<Image>().enabled = false;
-        Parle3.GetComponent<Image>().enabled = false;
-        Parle4.GetComponent<Image>().enabled = false;
+        persoParle.GetComponent<Image>().enabled = false;
+        pnjParle.GetComponent<Image>().enabled = false;
+        bulleParle.GetComponent<Image>().enabled = false;
+        bulleParleBg.GetComponent<Image>().enabled = false;
 
         // done is set only once the dialogue ends, so a second Launch during the scene can still
         // start it again.
@@ -234,7 +234,7 @@ public class Event : MonoBehaviour {
         GameObject trig = GameObject.Find("trigEvent" + i);
         // The trigger is found again by name because this object is not the trigger itself.
         trig.GetComponent<Interactif>().cacherBulle();
-        Parle2.GetComponent<Animator>().SetInteger("EventN", -1);
+        pnjParle.GetComponent<Animator>().SetInteger("EventN", -1);
 
         if (!repeatable) {
             // A deactivated trigger can no longer be found by GameObject.Find, so a later lookup
@@ -385,19 +385,19 @@ public class Event : MonoBehaviour {
         Config.controls = -1;
         GameObject.Find("halo-player-interact").GetComponent<SpriteRenderer>().enabled = false;
         GameObject p = GameObject.Find("Player");
-        GameObject boat = GameObject.Find("autruche");
+        GameObject emeu = GameObject.Find("autruche");
         GameObject curseur = GameObject.Find("MouseCursor");
-        GameObject sonBoat = GameObject.Find("sonEvent7-0");
-        GameObject animSautBoat = GameObject.Find("Anim_Player_sautInEmeu");
+        GameObject sonEmeu = GameObject.Find("sonEvent7-0");
+        GameObject animSautEmeu = GameObject.Find("Anim_Player_sautInEmeu");
         p.GetComponent<Player>().sonMarche = null;
-        boat.GetComponent<SpriteRenderer>().enabled = false;
+        emeu.GetComponent<SpriteRenderer>().enabled = false;
         p.GetComponent<SpriteRenderer>().enabled = false;
         if (!sonEnd) {
-            sonBoat.GetComponent<AudioSource>().Play();
+            sonEmeu.GetComponent<AudioSource>().Play();
             sonEnd = true;
         }
-        animSautBoat.GetComponent<SpriteRenderer>().enabled = true;
-        animSautBoat.GetComponent<Animator>().SetBool("go", true);
+        animSautEmeu.GetComponent<SpriteRenderer>().enabled = true;
+        animSautEmeu.GetComponent<Animator>().SetBool("go", true);
 
         yield return new WaitForSeconds(1);
         p.GetComponent<Player>().Teleport(playPos);
@@ -405,8 +405,8 @@ public class Event : MonoBehaviour {
         p.GetComponent<Player>().state = 6;
         p.GetComponent<Animator>().SetInteger("state", 6);
         p.GetComponent<SpriteRenderer>().enabled = true;
-        animSautBoat.GetComponent<Animator>().SetBool("go", false);
-        animSautBoat.GetComponent<SpriteRenderer>().enabled = false;
+        animSautEmeu.GetComponent<Animator>().SetBool("go", false);
+        animSautEmeu.GetComponent<SpriteRenderer>().enabled = false;
 
         p.GetComponent<Player>().setSpeed(2);
 
@@ -419,23 +419,23 @@ public class Event : MonoBehaviour {
 
         Config.controls = -1;
         GameObject p = GameObject.Find("Player");
-        GameObject boat2 = GameObject.Find("autruche2");
+        GameObject emeu2 = GameObject.Find("autruche2");
         GameObject curseur = GameObject.Find("MouseCursor");
-        GameObject sonBoat = GameObject.Find("sonEvent7-0");
-        GameObject animSautBoat = GameObject.Find("Anim_Player_sautOutEmeu");
+        GameObject sonEmeu = GameObject.Find("sonEvent7-0");
+        GameObject animSautEmeu = GameObject.Find("Anim_Player_sautOutEmeu");
 
         p.GetComponent<SpriteRenderer>().enabled = false;
-        animSautBoat.GetComponent<SpriteRenderer>().enabled = true;
-        animSautBoat.GetComponent<Animator>().SetBool("go", true);
+        animSautEmeu.GetComponent<SpriteRenderer>().enabled = true;
+        animSautEmeu.GetComponent<Animator>().SetBool("go", true);
         
         if (!sonEnd) {
-            sonBoat.GetComponent<AudioSource>().Play();
+            sonEmeu.GetComponent<AudioSource>().Play();
             sonEnd = true;
         }
         yield return new WaitForSeconds(1);
 
-        animSautBoat.GetComponent<SpriteRenderer>().enabled = false;
-        boat2.GetComponent<SpriteRenderer>().enabled = true;
+        animSautEmeu.GetComponent<SpriteRenderer>().enabled = false;
+        emeu2.GetComponent<SpriteRenderer>().enabled = true;
         // State and speed are reset before Teleport, which is the reverse of the order in
         // BateauOut.
         p.GetComponent<Player>().default_state = 0;
