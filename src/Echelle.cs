@@ -22,7 +22,7 @@ public class Echelle : MonoBehaviour {
     private void OnMouseDown() {
         // Ne depend pas du curseur
         if (playerIn) {
-            Vector2[] pos = new Vector2[] {(Vector2)a.position, (Vector2)b.position};
+            Vector2[] pos = new Vector2[] {a.position, b.position};
             GameObject.Find("Player").SendMessage("echelle", pos, SendMessageOptions.DontRequireReceiver);
             // Setting state 2 directly right after the message puts the player in climbing mode
             // even when no "echelle" receiver exists.
