@@ -112,9 +112,9 @@ public class CameraFollow : MonoBehaviour {
     /// <summary>
     /// Since both caps equal 0.3 and cap starts at 0.3, neither cap branch ever changes it.
     /// </summary>
-    void Zoom(bool a) {
+    void Zoom(bool zoomIn) {
         // zoom = true, dezoom = false
-        if (a) {
+        if (zoomIn) {
             if (cap > DEFAULT_CAP_MAX) {
                 cap -= 0.1f;
             }
