@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 4 and 5: the camera follows and zooms.
+// The camera follows and zooms.
 public class CameraTests : GameTest {
 
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 1, 6, 7 and 8: the start, the pause menu, reset and quit, the input icon.
+// The start, the pause menu, reset and quit, the input icon.
 public class ConfigTests : GameTest {
 
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 10 to 16: the interactive triggers and the events that Main launches.
+// The interactive triggers and the events that Main launches.
 public class EventTests : GameTest {
 
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 2, 3, 9, 17 and 18: walking, footstep zones, the ladder and the teleports.
+// Walking, footstep zones, the ladder and the teleports.
 public class PlayerTests : GameTest {
 
     [Fact]

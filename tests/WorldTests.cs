@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 19 to 25: music zones, level and sun, the end of level and the effects.
+// Music zones, level and sun, the end of level and the effects.
 public class WorldTests : GameTest {
 
     [Fact]
