@@ -70,7 +70,7 @@ public class SoundManager : MonoBehaviour {
     {
 
         GameObject go = null;
-        List<GameObject> GoExcept = new List<GameObject>();
+        List<GameObject> GoDelete = new List<GameObject>();
         // Recuperation des GODelete
         for (int i = 0; i < musics.Count; i++)
         {
@@ -79,12 +79,12 @@ public class SoundManager : MonoBehaviour {
             // The current track is skipped so it keeps playing while the others fade out.
             if (i != exceptId && go != null)
             {
-                GoExcept.Add(go);
+                GoDelete.Add(go);
             }
         }
 
         // SUPPRESSION  
-        foreach (GameObject o in GoExcept)
+        foreach (GameObject o in GoDelete)
         {
             // Adding the fade destroys the object once its volume reaches zero; a second call
             // before then adds another fade and speeds it up.
